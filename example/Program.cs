@@ -1,0 +1,22 @@
+using Debug = MafiaDebug.Debug;
+using UnityEngine;
+
+Debug.Log("plain log");
+Debug.AddLogCategory("AI");
+Debug.AddLogCategory("Net");
+Debug.Log("AI", "AI log");
+Debug.Log("Net", "Net log");
+Debug.Log("UI", "UI log, not registered: silent");
+Debug.Log("plain log while categories are registered: silent");
+Debug.RemoveAllLogCategory();
+Debug.Log("UI", "UI log after RemoveAllLogCategory");
+Debug.Enable(false);
+Debug.Log("disabled: silent");
+Debug.Log("AI", "disabled: silent");
+Debug.LogWarning("warning while disabled");
+Debug.LogError("error while disabled");
+Debug.LogErrorFormat("error {0} of {1} while disabled", 1, 2);
+Debug.Enable(true);
+Debug.DrawLine(new Vector3(0, 0, 0), new Vector3(1, 2, 3));
+Debug.DrawLine(new Vector3(0, 0, 0), new Vector3(1, 2, 3), new Color(1, 0, 0, 1));
+Debug.Break();
